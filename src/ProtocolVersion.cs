@@ -1,0 +1,6 @@
+namespace HeadRemote.Contracts;
+
+public static class ProtocolVersion
+{
+    public const int Current = 1;
+}
